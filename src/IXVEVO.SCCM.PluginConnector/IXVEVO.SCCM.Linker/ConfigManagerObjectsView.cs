@@ -1,0 +1,12 @@
+using Microsoft.ConfigurationManagement.AdminConsole.ConsoleValidators;
+using Microsoft.ConfigurationManagement.AdminConsole.Views.Common;
+
+namespace IXVEVO.SCCM.Linker
+{
+    public class ConfigManagerObjectsFormView : OverviewBase
+    {
+        public ConfigManagerObjectsFormView()
+        {
+        }
+    }
+}
