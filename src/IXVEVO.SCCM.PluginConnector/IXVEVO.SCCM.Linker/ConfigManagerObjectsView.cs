@@ -1,4 +1,3 @@
-using Microsoft.ConfigurationManagement.AdminConsole.ConsoleValidators;
 using Microsoft.ConfigurationManagement.AdminConsole.Views.Common;
 
 namespace IXVEVO.SCCM.Linker
