@@ -17,11 +17,11 @@ namespace IXVEVO.SCCM.Linker
            PropertyDataUpdated dataUpdatedDelegate,
            Status status)
         {
-            Assembly assemply = Assembly.GetEntryAssembly();
-            string assemplyDirectory = Path.GetDirectoryName(assemply.Location);
-            string pluginDirectory = Path.Combine(assemplyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
+            Assembly assembly = Assembly.GetEntryAssembly();
+            string assemblyDirectory = Path.GetDirectoryName(assembly.Location);
+            string pluginPath = Path.Combine(assemblyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
 
-            Assembly assemblyPlugin = Assembly.LoadFrom(pluginDirectory);
+            Assembly assemblyPlugin = Assembly.LoadFrom(pluginPath);
             Type pluginConnector = assemblyPlugin.GetType("IXVEVO.SCCM.PluginConnector.Connector");
             if (pluginConnector != null)
             {
@@ -48,11 +48,11 @@ namespace IXVEVO.SCCM.Linker
             PropertyDataUpdated dataUpdatedDelegate,
             Status status)
         {
-            Assembly assemply = Assembly.GetEntryAssembly();
-            string assemplyDirectory = Path.GetDirectoryName(assemply.Location);
-            string pluginDirectory = Path.Combine(assemplyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
+            Assembly assembly = Assembly.GetEntryAssembly();
+            string assemblyDirectory = Path.GetDirectoryName(assembly.Location);
+            string pluginPath = Path.Combine(assemblyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
 
-            Assembly assemblyPlugin = Assembly.LoadFrom(pluginDirectory);
+            Assembly assemblyPlugin = Assembly.LoadFrom(pluginPath);
             Type pluginConnector = assemblyPlugin.GetType("IXVEVO.SCCM.PluginConnector.Connector");
             if (pluginConnector != null)
             {
@@ -79,11 +79,11 @@ namespace IXVEVO.SCCM.Linker
             PropertyDataUpdated dataUpdatedDelegate,
             Status status)
         {
-            Assembly assemply = Assembly.GetEntryAssembly();
-            string assemplyDirectory = Path.GetDirectoryName(assemply.Location);
-            string pluginDirectory = Path.Combine(assemplyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
+            Assembly assembly = Assembly.GetEntryAssembly();
+            string assemblyDirectory = Path.GetDirectoryName(assembly.Location);
+            string pluginPath = Path.Combine(assemblyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
 
-            Assembly assemblyPlugin = Assembly.LoadFrom(pluginDirectory);
+            Assembly assemblyPlugin = Assembly.LoadFrom(pluginPath);
             Type pluginConnector = assemblyPlugin.GetType("IXVEVO.SCCM.PluginConnector.Connector");
             if (pluginConnector != null)
             {
@@ -110,11 +110,11 @@ namespace IXVEVO.SCCM.Linker
             PropertyDataUpdated dataUpdatedDelegate,
             Status status)
         {
-            Assembly assemply = Assembly.GetEntryAssembly();
-            string assemplyDirectory = Path.GetDirectoryName(assemply.Location);
-            string pluginDirectory = Path.Combine(assemplyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
+            Assembly assembly = Assembly.GetEntryAssembly();
+            string assemblyDirectory = Path.GetDirectoryName(assembly.Location);
+            string pluginPath = Path.Combine(assemblyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
 
-            Assembly assemblyPlugin = Assembly.LoadFrom(pluginDirectory);
+            Assembly assemblyPlugin = Assembly.LoadFrom(pluginPath);
             Type pluginConnector = assemblyPlugin.GetType("IXVEVO.SCCM.PluginConnector.Connector");
             if (pluginConnector != null)
             {
@@ -141,11 +141,11 @@ namespace IXVEVO.SCCM.Linker
             PropertyDataUpdated dataUpdatedDelegate,
             Status status)
         {
-            Assembly assemply = Assembly.GetEntryAssembly();
-            string assemplyDirectory = Path.GetDirectoryName(assemply.Location);
-            string pluginDirectory = Path.Combine(assemplyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
+            Assembly assembly = Assembly.GetEntryAssembly();
+            string assemblyDirectory = Path.GetDirectoryName(assembly.Location);
+            string pluginPath = Path.Combine(assemblyDirectory, "HP_PIK\\IXVEVO.SCCM.PluginConnector.dll");
 
-            Assembly assemblyPlugin = Assembly.LoadFrom(pluginDirectory);
+            Assembly assemblyPlugin = Assembly.LoadFrom(pluginPath);
             Type pluginConnector = assemblyPlugin.GetType("IXVEVO.SCCM.PluginConnector.Connector");
             if (pluginConnector != null)
             {
