@@ -64,7 +64,7 @@ namespace IXVEVO.SCCM.Linker
             Close();
         }
 
-        private void OnDeleteButtonClicked(object sender, RoutedEventArgs e)
+        private void OnSaveButtonClicked(object sender, RoutedEventArgs e)
         {
             DialogResult = true;
             Close();
